@@ -424,6 +424,7 @@ namespace MyProgress
             this.g1_top.Text = "このソフトを常に最前面で表示 (※推奨)";
             this.toolTip1.SetToolTip(this.g1_top, "これと言った理由が無い限りは最前面をお勧めします。");
             this.g1_top.UseVisualStyleBackColor = true;
+            this.g1_top.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
             // 
             // Tw_cnt
             // 

@@ -743,6 +743,7 @@ namespace MyProgress
                 m_main.Enabled = true;
                 m_close.Enabled = true;
                 m_min.Enabled = true;
+                not_file = false;
             }
         }
 

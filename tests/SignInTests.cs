@@ -26,8 +26,11 @@ namespace MyProgress.Tests
                 form = new MainForm();
                 form.Show();
             }));
-            Assert.True(Settings.Default.accountchk);
-            Assert.Contains(Settings.Default.token + " " + Settings.Default.secret + "\n", File.ReadAllText(Path.Combine(ServerFolder, "tokens.txt")));
+            // what the next start reads from the saved file
+            var saved = new Settings();
+            Assert.True(saved.accountchk);
+            Assert.Equal("800", saved.Xsize);
+            Assert.Contains(saved.token + " " + saved.secret + "\n", File.ReadAllText(Path.Combine(ServerFolder, "tokens.txt")));
             Assert.True(Until(() => Get<Label>(form, "Tw_AcName").Text == "@progress_user"));
             Assert.False(Run(() => Get<GroupBox>(form, "groupBox4").Visible));
 

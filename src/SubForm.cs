@@ -62,24 +62,28 @@ namespace MyProgress
             }
             int dx = Control.MousePosition.X - startMouse.X;
             int dy = Control.MousePosition.Y - startMouse.Y;
+            //範囲が1ピクセルより小さくならないように
+            int minimum = FRAME * 2 + 1;
             Rectangle r = startBounds;
             if (left)
             {
-                r.X += Math.Min(dx, r.Width - FRAME * 2 - 1);
-                r.Width -= Math.Min(dx, r.Width - FRAME * 2 - 1);
+                dx = Math.Min(dx, r.Width - minimum);
+                r.X += dx;
+                r.Width -= dx;
             }
             if (right)
             {
-                r.Width = Math.Max(r.Width + dx, FRAME * 2 + 1);
+                r.Width = Math.Max(r.Width + dx, minimum);
             }
             if (top)
             {
-                r.Y += Math.Min(dy, r.Height - FRAME * 2 - 1);
-                r.Height -= Math.Min(dy, r.Height - FRAME * 2 - 1);
+                dy = Math.Min(dy, r.Height - minimum);
+                r.Y += dy;
+                r.Height -= dy;
             }
             if (bottom)
             {
-                r.Height = Math.Max(r.Height + dy, FRAME * 2 + 1);
+                r.Height = Math.Max(r.Height + dy, minimum);
             }
             Bounds = r;
         }

@@ -174,9 +174,7 @@ namespace TwitterServer
             {
                 var parts = Multipart(request);
                 string status = parts.ContainsKey("status") ? Encoding.UTF8.GetString(parts["status"]) : "";
-                if (!parts.ContainsKey("media[]"))
-                    Error(context, 403, 44, "media parameter is missing.");
-                else if (new System.Globalization.StringInfo(status).LengthInTextElements > 140)
+                if (new System.Globalization.StringInfo(status).LengthInTextElements > 140)
                     Error(context, 403, 186, "Status is over 140 characters.");
                 else if (status == lastStatus)
                     Error(context, 403, 187, "Status is a duplicate.");

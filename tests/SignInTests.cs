@@ -49,9 +49,9 @@ namespace MyProgress.Tests
         {
             ResetSettings();
             Environment.SetEnvironmentVariable("TWITTER_API", "http://localhost:8792/");
-            var issuer = new TwitterServer.Server(8792, "progress_user", "進捗ユーザー", "YOUR_CONSUMER_KEY", "YOUR_CONSUMER_SECRET", Path.Combine(Folder, "issuer"));
+            var issuer = Server(8792, Path.Combine(Folder, "issuer"));
             issuer.Start();
-            var restarted = new TwitterServer.Server(8792, "progress_user", "進捗ユーザー", "YOUR_CONSUMER_KEY", "YOUR_CONSUMER_SECRET", Path.Combine(Folder, "restarted"));
+            var restarted = Server(8792, Path.Combine(Folder, "restarted"));
             // the server restarts before the page loads: it no longer knows the request token
             var form = Run(() =>
             {

@@ -99,8 +99,12 @@ namespace MyProgress
                 // First run: a request token is fetched and the embedded browser opens the
                 // authorization page. DocumentCompleted then looks for the verifier code.
                 requestToken = service.GetRequestToken();
-                Uri uri = service.GetAuthorizationUri(requestToken);
-                g4_web.Url = uri;
+                // No request token (network down): the sign-in panel stays empty until the next start.
+                if (requestToken != null)
+                {
+                    Uri uri = service.GetAuthorizationUri(requestToken);
+                    g4_web.Url = uri;
+                }
             }
         }
 
@@ -481,7 +485,9 @@ namespace MyProgress
             if (Form.ActiveForm != this && menu && g1_active.Checked == true && active && !pointselect)
             {
                 //オートモードの場合
-                if (auto_mode)
+                // While the confirm window is open the stopwatch stays paused; that window
+                // resumes it when it closes.
+                if (auto_mode && !twwnd)
                 {
                     sw.Start();
                     next_capture();
@@ -575,7 +581,7 @@ namespace MyProgress
             int twlength = twstr.LengthInTextElements;
             if (twlength > 100)
             {
-                sendtweet = sendtweet.Remove(100);
+                sendtweet = twstr.SubstringByTextElements(0, 100);
             }
             #endregion
 
@@ -753,7 +759,7 @@ namespace MyProgress
         private void image()
         {
             // Empty fields fall back to a region of 800×600 at 0,0. The KeyPress handlers allow
-            // only digits, so int.Parse sees digit strings, at most 5 long.
+            // only digits and Backspace, so int.Parse sees digit strings, at most 5 long.
             if (g1_x1.Text == "")
             {
                 g1_x1.Text = "0";
@@ -806,6 +812,7 @@ namespace MyProgress
                 bmp.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
             g.Dispose();
+            bmp.Dispose();
         }
 
         private void g1_tweet_Click(object sender, EventArgs e)
@@ -915,7 +922,7 @@ namespace MyProgress
 
         private void g1_x1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || '9' < e.KeyChar)
+            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -923,7 +930,7 @@ namespace MyProgress
 
         private void g1_y1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || '9' < e.KeyChar)
+            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -931,7 +938,7 @@ namespace MyProgress
 
         private void g1_x2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || '9' < e.KeyChar)
+            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -939,7 +946,7 @@ namespace MyProgress
 
         private void g1_y2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || '9' < e.KeyChar)
+            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -1020,16 +1027,16 @@ namespace MyProgress
                 // to 9 plus "～". Example: 105 characters shows characters 101 to 105.
                 if (twlength < 110)
                 {
-                    len = g1_teikei.Text.Replace("\r", "").Substring(100, twlength - 100);
+                    len = new StringInfo(g1_teikei.Text.Replace("\r", "")).SubstringByTextElements(100, twlength - 100);
                 }
                 else
                 {
-                    len = g1_teikei.Text.Replace("\r", "").Substring(100, 10);
+                    len = new StringInfo(g1_teikei.Text.Replace("\r", "")).SubstringByTextElements(100, 10);
                 }
 
                 if (twlength > 110)
                 {
-                    len = len.Substring(0, 9) + "～";
+                    len = new StringInfo(len).SubstringByTextElements(0, 9) + "～";
                 }
 
                 g1_strcnt.ForeColor = Color.Red;
@@ -1083,6 +1090,12 @@ namespace MyProgress
             // This runs inside the constructor and after authorization, so a network call blocks
             // the UI thread here.
             TwitterUser user = service.GetUserProfile(new GetUserProfileOptions());
+            // No profile (token revoked, network down): the account labels keep their placeholders,
+            // and the program still starts, so the reset can be reached.
+            if (user == null)
+            {
+                return;
+            }
             Tw_AcName.Text = "@" + user.ScreenName;
             Tw_PrName.Text = user.Name;
             Tw_url.Text = "https://twitter.com/" + user.ScreenName;

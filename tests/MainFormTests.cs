@@ -48,6 +48,11 @@ namespace MyProgress.Tests
                 Get<CheckBox>(form, "g1_top").Checked = true;
                 Assert.True(form.TopMost);
             });
+
+            // a saved token the server no longer knows: the program still starts, with no account
+            CloseAll();
+            var revoked = Show(s => s.token = "revoked");
+            Run(() => Assert.Equal("Account_Name", Get<Label>(revoked, "Tw_AcName").Text));
         }
 
         [Fact]

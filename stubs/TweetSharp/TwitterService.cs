@@ -88,26 +88,26 @@ namespace TweetSharp
             Send("POST", "1.1/statuses/update_with_media.json", token, tokenSecret, null, body.ToArray(), "multipart/form-data; boundary=" + boundary);
         }
 
-        // Sends one signed request and keeps its answer in Response; a non-2xx answer does not
-        // throw. Returns the body on success, null otherwise.
+        // Sends one signed request and keeps its answer in Response; a non-2xx answer, or a server
+        // that can't be reached, does not throw. Returns the body on success, null otherwise.
         private string Send(string method, string path, string token, string tokenSecret, string verifier, byte[] body, string contentType = "application/x-www-form-urlencoded")
         {
             var request = (HttpWebRequest)WebRequest.Create(ApiBase + path);
             request.Method = method;
             request.Headers[HttpRequestHeader.Authorization] = OAuthTools.AuthorizationHeader(consumerKey, consumerSecret, token, tokenSecret, verifier);
-            if (method == "POST")
-            {
-                request.ContentType = contentType;
-                body = body ?? new byte[0];
-                request.ContentLength = body.Length;
-                using (var stream = request.GetRequestStream())
-                {
-                    stream.Write(body, 0, body.Length);
-                }
-            }
             HttpWebResponse response;
             try
             {
+                if (method == "POST")
+                {
+                    request.ContentType = contentType;
+                    body = body ?? new byte[0];
+                    request.ContentLength = body.Length;
+                    using (var stream = request.GetRequestStream())
+                    {
+                        stream.Write(body, 0, body.Length);
+                    }
+                }
                 response = (HttpWebResponse)request.GetResponse();
             }
             catch (WebException e) when (e.Response != null)

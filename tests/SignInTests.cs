@@ -50,12 +50,7 @@ namespace MyProgress.Tests
             ResetSettings();
             Environment.SetEnvironmentVariable("TWITTER_API", "http://localhost:8792/");
             // no server answers yet: the first run still starts, on the sign-in panel
-            var unreached = Run(() =>
-            {
-                var down = new MainForm();
-                down.Show();
-                return down;
-            });
+            var unreached = Started();
             Assert.True(Run(() => Get<GroupBox>(unreached, "groupBox4").Visible));
             CloseAll();
             var issuer = Server(8792, Path.Combine(Folder, "issuer"));

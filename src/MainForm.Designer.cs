@@ -151,7 +151,7 @@ namespace MyProgress
             this.m_close.TabStop = false;
             this.toolTip1.SetToolTip(this.m_close, "閉じる");
             this.m_close.UseVisualStyleBackColor = false;
-            this.m_close.Click += new System.EventHandler(this.button1_Click);
+            this.m_close.Click += new System.EventHandler(this.m_close_Click);
             // 
             // g1_l2
             // 
@@ -398,7 +398,7 @@ namespace MyProgress
             this.m_min.TabStop = false;
             this.toolTip1.SetToolTip(this.m_min, "最小化");
             this.m_min.UseVisualStyleBackColor = false;
-            this.m_min.Click += new System.EventHandler(this.button2_Click);
+            this.m_min.Click += new System.EventHandler(this.m_min_Click);
             // 
             // g1_active
             // 
@@ -424,7 +424,7 @@ namespace MyProgress
             this.g1_top.Text = "このソフトを常に最前面で表示 (※推奨)";
             this.toolTip1.SetToolTip(this.g1_top, "これと言った理由が無い限りは最前面をお勧めします。");
             this.g1_top.UseVisualStyleBackColor = true;
-            this.g1_top.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.g1_top.CheckedChanged += new System.EventHandler(this.g1_top_CheckedChanged);
             // 
             // Tw_cnt
             // 
@@ -513,7 +513,7 @@ namespace MyProgress
             this.g4_quit.TabIndex = 2;
             this.g4_quit.Text = "閉じる";
             this.g4_quit.UseVisualStyleBackColor = true;
-            this.g4_quit.Click += new System.EventHandler(this.button1_Click_1);
+            this.g4_quit.Click += new System.EventHandler(this.g4_quit_Click);
             // 
             // g4_web
             // 
@@ -627,7 +627,7 @@ namespace MyProgress
             this.t_reset.TabIndex = 30;
             this.t_reset.Text = "リセット";
             this.t_reset.UseVisualStyleBackColor = true;
-            this.t_reset.Click += new System.EventHandler(this.button1_Click_2);
+            this.t_reset.Click += new System.EventHandler(this.t_reset_Click);
             // 
             // groupBox1
             // 

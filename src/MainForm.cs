@@ -148,7 +148,7 @@ namespace MyProgress
         }
 
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void g4_quit_Click(object sender, EventArgs e)
         {
       
             this.Close();
@@ -254,7 +254,7 @@ namespace MyProgress
         //
         //終了チェック
         //
-        private void button1_Click(object sender, EventArgs e)
+        private void m_close_Click(object sender, EventArgs e)
         {
 
             DialogResult result = MessageBox.Show(
@@ -303,7 +303,7 @@ namespace MyProgress
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void m_min_Click(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Minimized;
         }
@@ -865,7 +865,7 @@ namespace MyProgress
             frm2.Show();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void g1_top_CheckedChanged(object sender, EventArgs e)
         {
             //常に最前面に表示
             if (g1_top.Checked)
@@ -993,7 +993,7 @@ namespace MyProgress
             }
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void t_reset_Click(object sender, EventArgs e)
         {
             //リセットボタン
             if (!Stop_timerchk.Checked && auto_mode)

@@ -113,9 +113,9 @@ namespace MyProgress
         //////
         private void g4_web_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            string url = g4_web.DocumentText;
+            string html = g4_web.DocumentText;
 
-            if (url.IndexOf("<code>", StringComparison.OrdinalIgnoreCase) > 0)
+            if (html.IndexOf("<code>", StringComparison.OrdinalIgnoreCase) > 0)
             {
                 g4_web.Visible = false;
                 g4_l2.Visible = true;
@@ -123,8 +123,8 @@ namespace MyProgress
                 // The verifier is read from the authorization page. The 13 characters starting at
                 // "<code>" minus the 6-character tag leave a 7-character code. The check above
                 // uses > 0, so a tag at index 0 is not accepted.
-                int num = url.IndexOf("<code>", StringComparison.OrdinalIgnoreCase);
-                verifier = url.Substring(num, 13);
+                int codeIndex = html.IndexOf("<code>", StringComparison.OrdinalIgnoreCase);
+                verifier = html.Substring(codeIndex, 13);
                 verifier = verifier.Remove(0, 6);
 
                 // This local variable hides the access field. Only Settings keeps the new token
@@ -662,71 +662,71 @@ namespace MyProgress
 
                     if (match.Success)
                     {
-                        string teringu = "ツイートに失敗しました。\n\nエラーコード：" + match.Groups[1].Value + "\nエラーメッセージ：\n";
+                        string errorHeader = "ツイートに失敗しました。\n\nエラーコード：" + match.Groups[1].Value + "\nエラーメッセージ：\n";
                         switch (match.Groups[1].Value)
                         {
                             case "34":
-                                MessageBox.Show(teringu + "指定されたAPIが存在しません。\nアドレスが間違っている可能性があります。");
+                                MessageBox.Show(errorHeader + "指定されたAPIが存在しません。\nアドレスが間違っている可能性があります。");
                                 break;
                             case "67":
-                                MessageBox.Show(teringu + "Twitterのシステムが落ちている\n可能性があります。");
+                                MessageBox.Show(errorHeader + "Twitterのシステムが落ちている\n可能性があります。");
                                 break;
                             case "68":
-                                MessageBox.Show(teringu + "API1.0が呼び出されました。\nAPI1.1を使用して下さい。");
+                                MessageBox.Show(errorHeader + "API1.0が呼び出されました。\nAPI1.1を使用して下さい。");
                                 break;
                             case "88":
-                                MessageBox.Show(teringu + "APIの利用回数制限に達しました。\nしばらく時間を置いて下さい。");
+                                MessageBox.Show(errorHeader + "APIの利用回数制限に達しました。\nしばらく時間を置いて下さい。");
                                 break;
                             case "89":
-                                MessageBox.Show(teringu + "認証に問題があるようです。\n期限切れになっていないか確認して下さい。");
+                                MessageBox.Show(errorHeader + "認証に問題があるようです。\n期限切れになっていないか確認して下さい。");
                                 break;
                             case "93":
-                                MessageBox.Show(teringu + "ダイレクトメッセージが許可されていません。");
+                                MessageBox.Show(errorHeader + "ダイレクトメッセージが許可されていません。");
                                 break;
                             case "99":
-                                MessageBox.Show(teringu + "認証に失敗しているようです。\n認証し直してみて下さい。");
+                                MessageBox.Show(errorHeader + "認証に失敗しているようです。\n認証し直してみて下さい。");
                                 break;
                             case "130":
-                                MessageBox.Show(teringu + "Twitterのシステムが混雑しています。\nしばらく時間を置いてみて下さい。");
+                                MessageBox.Show(errorHeader + "Twitterのシステムが混雑しています。\nしばらく時間を置いてみて下さい。");
                                 break;
                             case "131":
-                                MessageBox.Show(teringu + "Twitterのサーバー側のエラーです。\nしばらく時間を置いてみて下さい。");
+                                MessageBox.Show(errorHeader + "Twitterのサーバー側のエラーです。\nしばらく時間を置いてみて下さい。");
                                 break;
                             case "135":
-                                MessageBox.Show(teringu + "認証に失敗しているようです。\n認証し直してみて下さい。");
+                                MessageBox.Show(errorHeader + "認証に失敗しているようです。\n認証し直してみて下さい。");
                                 break;
                             case "150":
-                                MessageBox.Show(teringu + "ダイレクトメッセージの送信に失敗しました。\n文章を変えてみて下さい。");
+                                MessageBox.Show(errorHeader + "ダイレクトメッセージの送信に失敗しました。\n文章を変えてみて下さい。");
                                 break;
                             case "185":
-                                MessageBox.Show(teringu + "1日のツイート数制限に達しました。\nしばらく時間を置いて下さい。");
+                                MessageBox.Show(errorHeader + "1日のツイート数制限に達しました。\nしばらく時間を置いて下さい。");
                                 break;
                             case "186":
-                                MessageBox.Show(teringu + "文字数上限の140文字を超えています。\n文章を修正して送信し直して下さい。");
+                                MessageBox.Show(errorHeader + "文字数上限の140文字を超えています。\n文章を修正して送信し直して下さい。");
                                 break;
                             case "187":
-                                MessageBox.Show(teringu + "間近のツイートと同じ文章を送ろうとしています。\n文章を修正して送信し直して下さい。");
+                                MessageBox.Show(errorHeader + "間近のツイートと同じ文章を送ろうとしています。\n文章を修正して送信し直して下さい。");
                                 break;
                             case "188":
-                                MessageBox.Show(teringu + "ツイートに含まれるリンクが原因です。\n不正サイトとして登録されている可能性があります。");
+                                MessageBox.Show(errorHeader + "ツイートに含まれるリンクが原因です。\n不正サイトとして登録されている可能性があります。");
                                 break;
                             case "189":
-                                MessageBox.Show(teringu + "原因不明です。\n改めて送信し直してみて下さい。");
+                                MessageBox.Show(errorHeader + "原因不明です。\n改めて送信し直してみて下さい。");
                                 break;
                             case "190":
-                                MessageBox.Show(teringu + "urlを含む文字数が140文字を超えています。\nurl込みで140文字以内になるようにして下さい。");
+                                MessageBox.Show(errorHeader + "urlを含む文字数が140文字を超えています。\nurl込みで140文字以内になるようにして下さい。");
                                 break;
                             case "191":
-                                MessageBox.Show(teringu + "画像アップロード数の制限に達しました。\nしばらく時間を置いて下さい。");
+                                MessageBox.Show(errorHeader + "画像アップロード数の制限に達しました。\nしばらく時間を置いて下さい。");
                                 break;
                             case "215":
-                                MessageBox.Show(teringu + "認証に失敗しました。改めて認証を行ってみて下さい。");
+                                MessageBox.Show(errorHeader + "認証に失敗しました。改めて認証を行ってみて下さい。");
                                 break;
                             case "220":
-                                MessageBox.Show(teringu + "許可されていないAPIが呼び出されました。");
+                                MessageBox.Show(errorHeader + "許可されていないAPIが呼び出されました。");
                                 break;
                             default:
-                                MessageBox.Show(teringu + match.Groups[2].Value);
+                                MessageBox.Show(errorHeader + match.Groups[2].Value);
                                 break;
                         }
                     }
@@ -1022,26 +1022,26 @@ namespace MyProgress
 
             if (twlength > 100)
             {
-                string len;
+                string cut;
                 // The preview shows the part past 100 characters, capped at 10. Over 110 it is cut
                 // to 9 plus "～". Example: 105 characters shows characters 101 to 105.
                 if (twlength < 110)
                 {
-                    len = new StringInfo(g1_teikei.Text.Replace("\r", "")).SubstringByTextElements(100, twlength - 100);
+                    cut = new StringInfo(g1_teikei.Text.Replace("\r", "")).SubstringByTextElements(100, twlength - 100);
                 }
                 else
                 {
-                    len = new StringInfo(g1_teikei.Text.Replace("\r", "")).SubstringByTextElements(100, 10);
+                    cut = new StringInfo(g1_teikei.Text.Replace("\r", "")).SubstringByTextElements(100, 10);
                 }
 
                 if (twlength > 110)
                 {
-                    len = new StringInfo(len).SubstringByTextElements(0, 9) + "～";
+                    cut = new StringInfo(cut).SubstringByTextElements(0, 9) + "～";
                 }
 
                 g1_strcnt.ForeColor = Color.Red;
                 g1_strcnt.Text = twlength + "/100 文字";
-                g1_strcnt_.Text = "入力可能な文字数を超えているため、投稿時に\n「 " + len + " 」部分が切り取られます";                  
+                g1_strcnt_.Text = "入力可能な文字数を超えているため、投稿時に\n「 " + cut + " 」部分が切り取られます";                  
             }
             else
             {

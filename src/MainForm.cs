@@ -47,7 +47,7 @@ namespace MyProgress
         private const int HT_CAPTION = 0x2;
 
         // Twitter認証 認証キー取得
-        public TwitterService service = new TwitterService((Hammock.Serialization.ISerializer)null, (Hammock.Serialization.IDeserializer)null, (string)null);
+        public TwitterService service = new TwitterService();
         public OAuthRequestToken requestToken;
         private OAuthAccessToken access = new OAuthAccessToken();
         private string verifier;
@@ -323,7 +323,7 @@ namespace MyProgress
                     this.Handle,
                     WM_NCLBUTTONDOWN,
                     (IntPtr)HT_CAPTION,
-                    (IntPtr)0);
+                    IntPtr.Zero);
             }
         }
         private void m_time_MouseUp(object sender, MouseEventArgs e)
@@ -456,7 +456,7 @@ namespace MyProgress
             //ホットキー
             if (!tweet_now && !timer_stop)
             {
-                // Every virtual key is polled, but only code 44 (VK_SNAPSHOT, the PrintScreen key)
+                // Every virtual key is polled, but only the PrintScreen key (VK_SNAPSHOT)
                 // acts. The low bit of GetAsyncKeyState reports a press since the last call, so
                 // one key press triggers once.
                 for (int i = 1; i <= 256; i++)
@@ -465,7 +465,7 @@ namespace MyProgress
 
                     // The hotkey is ignored while a tweet result is on show, the menu is open, or
                     // the confirm window is up.
-                    if ((ret & 1) != 0 && i == 44 && !tweet_now && !menu && !twwnd)
+                    if ((ret & 1) != 0 && i == (int)Keys.PrintScreen && !tweet_now && !menu && !twwnd)
                     {
                         //PrintScreenキー押された
                         if (g1_check.Checked)

@@ -39,7 +39,7 @@ namespace MyProgress
                 ReleaseCapture();
 
                 // タイトルバー上でドラッグされたことにする
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, (IntPtr)HT_CAPTION, (IntPtr)0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, (IntPtr)HT_CAPTION, IntPtr.Zero);
             }
         }
 

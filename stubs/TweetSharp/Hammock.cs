@@ -1,16 +1,9 @@
-// Stand-in for the Hammock names that MyProgress uses (TweetSharp's HTTP layer): the serializer
-// interfaces MainForm names, and the OAuth 1.0a request signing (PLAINTEXT) in
-// Hammock.Authentication.OAuth.
+// Stand-in for the Hammock names that MyProgress uses (TweetSharp's HTTP layer): the namespace
+// Hammock.Authentication.OAuth that MainForm names, with the OAuth 1.0a request signing (PLAINTEXT).
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
-
-namespace Hammock.Serialization
-{
-    public interface ISerializer { }
-    public interface IDeserializer { }
-}
 
 namespace Hammock.Authentication.OAuth
 {

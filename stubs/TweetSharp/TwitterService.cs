@@ -9,7 +9,6 @@ using System.Text;
 using System.Web;
 using System.Web.Script.Serialization;
 using Hammock.Authentication.OAuth;
-using Hammock.Serialization;
 
 namespace TweetSharp
 {
@@ -20,7 +19,7 @@ namespace TweetSharp
 
         public TwitterResponse Response { get; private set; }
 
-        public TwitterService(ISerializer serializer, IDeserializer deserializer, string proxy) { }
+        public TwitterService() { }
 
         public TwitterService(string consumerKey, string consumerSecret)
         {

@@ -896,8 +896,7 @@ namespace MyProgress
             // file next to the program overrides the built-in sound.
             if (player != null)
                 StopSound();
-            string filePath = waveFile;
-            if (System.IO.File.Exists(filePath) == true)
+            if (System.IO.File.Exists(waveFile) == true)
             {
                 player = new System.Media.SoundPlayer(waveFile);    //新たに音声を再生
             }
@@ -1013,12 +1012,10 @@ namespace MyProgress
 
         private void Teikei_TextChanged(object sender, EventArgs e)
         {
-            string ret = g1_teikei.Text;
-
             twstr = new StringInfo(g1_teikei.Text);
             // Carriage returns are not counted, so each line break counts as one character,
             // matching the \r removal in tweetnow().
-            int twlength = twstr.LengthInTextElements - CountChar(ret, '\r');
+            int twlength = twstr.LengthInTextElements - CountChar(g1_teikei.Text, '\r');
 
             if (twlength > 100)
             {
